@@ -4,7 +4,7 @@ public class spritecolor : MonoBehaviour
 {
     public bool wh;
     public Color var = new Color32(0, 255, 75, 255);
-    public watermachine a;
+    public chemical a;
     public chemical b;
     public Transform wheat;
     // Start is called before the first frame update
