@@ -41,6 +41,7 @@ namespace UnityEngine
         readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
         public void SetBool(string name, bool value) { bools[name] = value; }
         public bool GetBool(string name) { return bools.TryGetValue(name, out var v) && v; }
+        public override string ToString() { return "Animator " + string.Join(", ", bools); }
     }
 
     public class AudioSource : Behaviour

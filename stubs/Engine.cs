@@ -55,6 +55,11 @@ namespace UnityEngine
             return components.FirstOrDefault(c => c is T && !c.destroyed) as T;
         }
 
+        public T[] GetComponents<T>() where T : class
+        {
+            return components.Where(c => c is T && !c.destroyed).Cast<T>().ToArray();
+        }
+
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
         public Component AddComponent(Type type)
