@@ -136,7 +136,7 @@ public class sliderscript : MonoBehaviour
 
             }
 
-            else if (a.count <= 1 && a.count >=  0)
+            else if (a.count <= 1 && a.count > 0)
             {
                 mainSlider.value = 0.9f;
 
@@ -349,7 +349,7 @@ public class sliderscript : MonoBehaviour
 
             }
 
-            else if (e.count >= 280 && e.count <= 310)
+            else if (e.count >= 280 && e.count < 310)
             {
                 mainSlider.value = 0.9f;
 
@@ -487,7 +487,7 @@ public class sliderscript : MonoBehaviour
 
             }
 
-            else if (f.count <= 1 && f.count >= 0)
+            else if (f.count <= 1 && f.count > 0)
             {
                 mainSlider.value = 0.9f;
 
@@ -698,7 +698,7 @@ public class sliderscript : MonoBehaviour
 
             }
 
-            else if (j.count >= 280 && j.count <= 310)
+            else if (j.count >= 280 && j.count < 310)
             {
                 mainSlider.value = 0.9f;
 
