@@ -76,8 +76,9 @@ public static class Commands
             var path = arg.Split('.');
             object owner = Statics.FirstOrDefault(t => t.Name == path[0]) ?? (object)Find(path[0]);
             for (int i = 1; owner != null && i < path.Length - 1; i++) owner = Member(owner, path[i], null, false);
-            if (owner == null || path.Length < 2) return;
-            if (w[0] == "get") Console.WriteLine(arg + " = " + Show(Member(owner, path[^1], null, false)));
+            if (owner == null) return;
+            if (path.Length < 2) Console.WriteLine(arg + " = " + Show(owner));
+            else if (w[0] == "get") Console.WriteLine(arg + " = " + Show(Member(owner, path[^1], null, false)));
             else Member(owner, path[^1], w[2], true);
         }
         else if (w[0] == "pref") Console.WriteLine(arg + ": int " + PlayerPrefs.GetInt(arg) + ", string \"" + PlayerPrefs.GetString(arg) + "\"");
