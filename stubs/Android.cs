@@ -9,7 +9,7 @@ namespace UnityEngine
     public class AndroidJavaObject
     {
         readonly string className;
-        public AndroidJavaObject(string className, params object[] args) { this.className = className; }
+        public AndroidJavaObject(string className) { this.className = className; }
 
         public void Call(string method, params object[] args) { Print(method, args); }
 

@@ -56,8 +56,8 @@ namespace UnityEngine
 
     public class Material
     {
-        public readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>();
-        public readonly Dictionary<string, Vector2> scales = new Dictionary<string, Vector2>();
+        readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>();
+        readonly Dictionary<string, Vector2> scales = new Dictionary<string, Vector2>();
 
         public void SetTextureOffset(string name, Vector2 value) { offsets[name] = value; }
         public void SetTextureScale(string name, Vector2 value) { scales[name] = value; }
@@ -107,10 +107,7 @@ namespace UnityEngine
         public RigidbodyConstraints constraints;
     }
 
-    public class Collider : Component
-    {
-        public bool enabled = true;
-    }
+    public class Collider : Component { }
 
     public class BoxCollider : Collider
     {

@@ -35,8 +35,6 @@ namespace UnityEngine
         public bool activeSelf { get { return active; } }
         public GameObject gameObject { get { return this; } }
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name)
         {
             this.name = name;
@@ -162,7 +160,7 @@ namespace UnityEngine
         public static float time { get { return (float)Engine.time; } }
     }
 
-    public enum KeyCode { None, R }
+    public enum KeyCode { R }
 
     public static class Input
     {
