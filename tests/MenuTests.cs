@@ -173,7 +173,7 @@ public class MenuTests : GameTest
     public void ShareScreenshot()
     {
         var path = Path.Combine(Application.persistentDataPath, "Renlano", "GamePromo.png");
-        File.Delete(path);
+        if (File.Exists(path)) File.Delete(path);
         Load(1);
         var printed = Do("click ShareImage.takeScreenShotAndShare");
         Assert.False(Get<ShareImage>().promos.activeSelf);
