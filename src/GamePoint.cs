@@ -604,6 +604,8 @@ public class GamePoint : MonoBehaviour {
 
 
         TimerBool = false;
+        // The level is won: the countdown stops here, so it can't run out behind the win canvas.
+        enabled = false;
 
 
     }

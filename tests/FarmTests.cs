@@ -70,6 +70,9 @@ public class FarmTests : GameTest
         Assert.True(game.EndCanvas.enabled && game.imageComplete.activeSelf && game.nextBtn.activeSelf);
         Assert.Equal(6, PlayerPrefs.GetInt("LevelNumber"));
         Assert.Contains("StartApp: show ad", printed);
+        Do("wait 210");
+        Assert.True(game.imageComplete.activeSelf && game.nextBtn.activeSelf);
+        Assert.False(game.imageFailed.activeSelf);
 
         Do("click management.Boost", "stay GamePoint stack");
         Assert.True(game.badMoveTxt.activeSelf);
