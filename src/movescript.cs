@@ -12,11 +12,11 @@ public class movescript : MonoBehaviour
 
     public void walk()
     {
-        animator.SetBool("move", false);
+        animator.SetBool("move", true);
     }
     public void idle()
     {
-        animator.SetBool("move", true);
+        animator.SetBool("move", false);
     }
 
     // Update is called once per frame

@@ -386,9 +386,9 @@ public class FarmTests : GameTest
     {
         Level(2);
         var animator = Get<movescript>().GetComponent<Animator>();
-        Do("click movescript.idle");
-        Assert.True(animator.GetBool("move"));
         Do("click movescript.walk");
+        Assert.True(animator.GetBool("move"));
+        Do("click movescript.idle");
         Assert.False(animator.GetBool("move"));
     }
 }
