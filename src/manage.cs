@@ -13,7 +13,7 @@ public class manage : MonoBehaviour {
 	public GameObject rccam;
 	public GameObject [] dum;
 
-	void start () {
+	void Start () {
 		
 		admob.Admob.Instance ().removeNativeBanner ("Native2");
 		admob.Admob.Instance ().removeNativeBanner ("Native3");
