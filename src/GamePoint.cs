@@ -1075,6 +1075,7 @@ public class GamePoint : MonoBehaviour {
    public  void reward12()
     {
         Time.timeScale = 1;
+        AudioListener.volume = 1;
 
 
         EndCanvas.enabled = false;
