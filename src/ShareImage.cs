@@ -40,6 +40,7 @@ public GameObject promos;
           promos.SetActive(false);
           //Convert to png
           byte[] imageBytes = screenImage.EncodeToPNG();
+          Destroy(screenImage);
 
           // CreateDirectory does nothing if the folder exists. Each share overwrites the same
           // GamePromo.png.
