@@ -8,7 +8,7 @@ public class blademove_script : MonoBehaviour {
 	void Start () {
 
 
-		base.GetComponent<Animator> ().enabled=false;
+		GetComponent<Animator> ().enabled=false;
 							blade=false;
 		
 
@@ -16,14 +16,14 @@ public class blademove_script : MonoBehaviour {
 
 	public void bladeover()
 	{
-		base.GetComponent<Animator> ().enabled = true;
+		GetComponent<Animator> ().enabled = true;
 		blade = true;
 	}
 	
 	public void bladestop()
 	{
 				blade = false;
-				base.GetComponent<Animator> ().enabled = false;
+				GetComponent<Animator> ().enabled = false;
 		}
 
 	// Update is called once per frame

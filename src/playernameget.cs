@@ -16,9 +16,9 @@ public class playernameget : MonoBehaviour
 
    public   void nameset()
     {
-        string c = Username_field.text.ToString();
-        Debug.Log(c);
-        PlayerPrefs.SetString("GoldAmount", c);
+        string enteredName = Username_field.text;
+        Debug.Log(enteredName);
+        PlayerPrefs.SetString("GoldAmount", enteredName);
        
         print(  "GoldAmount " + PlayerPrefs.GetString("GoldAmount")   );
         playername.SetActive(false);

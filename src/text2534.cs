@@ -6,7 +6,7 @@ public class text2534 : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        goldText = PlayerPrefs.GetString("GoldAmount").ToString();
+        goldText = PlayerPrefs.GetString("GoldAmount");
         GetComponent<TextMesh>().text = goldText;
     }
 
