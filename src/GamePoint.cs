@@ -646,7 +646,7 @@ public class GamePoint : MonoBehaviour {
     public void hartub12()
 
     {
-        part11.gameObject.SetActive(false);
+        part11.SetActive(false);
         part1.SetActive(true);
         harvesteroff.SetActive(true);
         attchbtn.SetActive(false);
@@ -655,7 +655,7 @@ public class GamePoint : MonoBehaviour {
 
     public void trally12()
     {
-        part22.gameObject.SetActive(false);
+        part22.SetActive(false);
         part2.SetActive(true);
 
 

@@ -71,8 +71,8 @@ public GameObject	part111,part222,part333,part444,part555,part666	;
 	}
 	public void hartub12()
 	{
-		part11.gameObject.SetActive (false);
-		part111.gameObject.SetActive (false);
+		part11.SetActive (false);
+		part111.SetActive (false);
 		part1.SetActive (true);
 		gameObject.SetActive (false);
 	}

@@ -50,8 +50,7 @@ public class lvl9 : MonoBehaviour
             cube.SetActive(true);
             intruction9.SetActive(true);
             btn.SetActive(false);
-            var truck123 = truck.GetComponent<Rigidbody>();
-            truck123.constraints = RigidbodyConstraints.FreezePosition;
+            truck.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePosition;
 
             Invoke("unfreez", 1f);
         }
@@ -59,9 +58,7 @@ public class lvl9 : MonoBehaviour
 
     void unfreez()
     {
-        var truck123 = truck.GetComponent<Rigidbody>();
-
-        truck123.constraints = RigidbodyConstraints.None;
+        truck.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
 
     }
 

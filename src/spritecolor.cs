@@ -22,7 +22,7 @@ public class spritecolor : MonoBehaviour
                 if (other.gameObject.tag == "Player")
                 {
                     gameObject.GetComponent<SpriteRenderer>().color = var;
-                    wheat.transform.position = new Vector3(wheat.position.x, wheat.position.y + 0.75f, wheat.position.z);
+                    wheat.position = new Vector3(wheat.position.x, wheat.position.y + 0.75f, wheat.position.z);
                     wh = true;
                 }
             }
@@ -31,7 +31,7 @@ public class spritecolor : MonoBehaviour
                 if (other.gameObject.tag == "Player")
                 {
                     gameObject.GetComponent<SpriteRenderer>().color = var;
-                    wheat.transform.position = new Vector3(wheat.position.x, wheat.position.y + 0.75f, wheat.position.z);
+                    wheat.position = new Vector3(wheat.position.x, wheat.position.y + 0.75f, wheat.position.z);
                     wh = true;
                 }
             }

@@ -33,7 +33,6 @@ namespace UnityEngine
         public string tag = "Untagged";
         public Transform transform { get; private set; }
         public bool activeSelf { get { return active; } }
-        public GameObject gameObject { get { return this; } }
 
         public GameObject(string name)
         {
