@@ -18,7 +18,7 @@ public class GamePoint : MonoBehaviour {
     private int seconds;
 
 
-    private bool shaomao;
+    private bool rendererHidden;
 
     private bool TimerBool;
 
@@ -621,16 +621,16 @@ public class GamePoint : MonoBehaviour {
 
 
 
-        if (!shaomao)
+        if (!rendererHidden)
         {
             rendering.enabled = false;
-            shaomao = true;
+            rendererHidden = true;
         }
 
         else
         {
             rendering.enabled = true;
-            shaomao = false;
+            rendererHidden = false;
         }
 
 
